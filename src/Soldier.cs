@@ -1,0 +1,265 @@
+using SFML.Graphics;
+using SFML.System;
+
+
+
+/// <summary>
+/// Klasse für einen Soldaten.
+/// </summary>
+public class Soldier : GameObject
+{
+    /// <summary>
+    /// Window  wo alles gerendert wird.
+    /// </summary>
+    private RenderWindow window;
+
+    /// <summary>
+    /// Der Soldat sein Sprite.
+    /// </summary>
+    public Sprite enemySprite;
+
+    /// <summary>
+    /// Die Animation-Zeit.
+    /// </summary>
+    private float animationTime;
+
+    /// <summary>
+    /// Anzahl der Sprites zum Tiling in X-Richtung.
+    /// </summary>
+    private const int ENEMY_TILING_X = 10;
+
+    /// <summary>
+    /// Anzahl der Sprites zum Tiling in Y-Richtung.
+    /// </summary>
+    private const int ENEMY_TILING_Y = 2;
+
+    /// <summary>
+    /// Anzahl der Bilder pro Animation.
+    /// </summary>
+    private int[] frameCountPerAnimation;
+
+    /// <summary>
+    /// Index des nächsten Wegpunkts.
+    /// </summary>
+    public int indexOfNextWaypoint;
+
+    /// <summary>
+    /// Position des nächsten Wegpunkts.
+    /// </summary>
+    public Vector2f wayPointToWalkTo;
+
+    /// <summary>
+    /// Richtungsvektor für die Bewegung.
+    /// </summary>
+    public Vector2f movingVector;
+
+    /// <summary>
+    /// Ursprüngliche Position des Soldaten.
+    /// </summary>
+    public Vector2f originalPosition;
+
+    /// <summary>
+    /// Richtungsvektor für das Sprite.
+    /// </summary>
+    public Vector2f offsetVector;
+
+    /// <summary>
+    /// Anzahl Leben des Soldaten.
+    /// </summary>
+    public int hp;
+
+    /// <summary>
+    /// Die Geschwindigkeit des Soldaten.
+    /// </summary>
+    public int speed;
+
+    /// <summary>
+    /// Anzahl Schaden den der Soldat verursacht.
+    /// </summary>
+    public int damage;
+
+    /// <summary>
+    /// Die aktuelle Animation für die Steuerung.
+    /// </summary>
+    public AnimationsOfEnemysNormal currentAnimation = AnimationsOfEnemysNormal.MoveLeft;
+
+    /// <summary>
+    /// Funktion zum Initialisieren des Soldaten.
+    /// </summary>
+    /// <param name="Position">Position, an der der Solder erstellt werden soll.</param>
+    /// <param name="Level">Levelblaupause, die diesen Soldaten enthält..</param>
+    /// <param name="Window">Das Fenster.</param>
+    public override void InitializeEnemy(Vector2f Position, LevelBlueprint Level, RenderWindow Window)
+    {
+        // Level must already hold at least two waypoints, because the first target is index 1.
+        this.level = Level;
+        this.window = Window;
+
+        this.hp = 25;
+        this.speed = 50;
+        this.damage = 2;
+
+        distanceTravled = 0;
+        this.position = Position;
+
+        indexOfNextWaypoint = 1;
+        // Index 0 is taken as the spawn point, so the soldier heads straight for the second
+        // waypoint.
+        this.wayPointToWalkTo = this.level.wayPoints[indexOfNextWaypoint];
+        this.movingVector = Utils.Instance.DirectionBetweenPoints(position, this.wayPointToWalkTo);
+
+        this.frameCountPerAnimation = new int[2];
+        // Both directions use all 10 columns of the sheet.
+        frameCountPerAnimation[(int)AnimationsOfEnemysNormal.MoveRight] = ENEMY_TILING_X;
+        frameCountPerAnimation[(int)AnimationsOfEnemysNormal.MoveLeft] = ENEMY_TILING_X;
+
+        Random random = new Random();
+        float rndPointX = 0;
+        // The vertical offset lies between minus 20 and plus 20 and is only added to the sprite,
+        // so enemies on one path are spread out.
+        float rndPointY = (float)(random.NextDouble() * 40 - 20);
+        this.offsetVector = new Vector2f(rndPointX, rndPointY);
+        // Movement and waypoint checks use this unshifted position, not the drawn sprite.
+        this.originalPosition = this.position;
+
+        Texture enemyTexture = new("./Assets/Enemies/Soldier/Soldier.png");
+        this.enemySprite = new Sprite(enemyTexture);
+        // One frame is one tenth of the sheet width and half its height.
+        this.enemySprite.TextureRect = new IntRect(0, 0, (int)(enemyTexture.Size.X / ENEMY_TILING_X), (int)(enemyTexture.Size.Y / ENEMY_TILING_Y));
+        this.enemySprite.Origin = new Vector2f(enemySprite.TextureRect.Width / 2, enemySprite.TextureRect.Height / 2);
+        this.enemySprite.Position = position + offsetVector;
+    }
+
+    /// <summary>
+    /// Funktion zum Aktualisieren des Soldaten.
+    /// </summary>
+    /// <param name="deltaTime">Die Zeit zwischen vorherigem und aktuellem Frame.</param>
+    public override void Update(float deltaTime)
+    {
+        // A defeated soldier pays 5 gold and leaves the list before it can move again this frame.
+        if (hp <= 0)
+        {
+            level.AddGold(5);
+            Die();
+            return;
+        }
+        CheckIfWaypointReached();
+
+        float actMoveDistance = speed * deltaTime;
+
+        this.distanceTravled += actMoveDistance;
+
+        Vector2f movingVectorWolrd = this.movingVector * actMoveDistance;
+
+        // Ten frames per second; after 2.5 seconds animationTime is 25, and 25 mod 10 gives column
+        // 5.
+        this.animationTime += deltaTime * 10;
+        int animationLine = 1;
+
+        // Moving right uses the top row, moving left the second row, whose top edge is one frame
+        // height down.
+        if (movingVectorWolrd.X >= 0)
+        {
+            currentAnimation = AnimationsOfEnemysNormal.MoveRight;
+        }
+
+        else if (movingVectorWolrd.X < 0)
+        {
+            currentAnimation = AnimationsOfEnemysNormal.MoveLeft;
+            animationLine = this.enemySprite.TextureRect.Height;
+        }
+
+        int actFrame = (int)(this.animationTime % this.frameCountPerAnimation[(int)this.currentAnimation]) * this.enemySprite.TextureRect.Width;
+
+
+        this.enemySprite.TextureRect = new IntRect(actFrame, animationLine, this.enemySprite.TextureRect.Width, this.enemySprite.TextureRect.Height);
+
+
+
+        this.enemySprite.Position += movingVectorWolrd;
+        // Both positions move by the same step so the drawn offset stays fixed.
+        this.originalPosition += movingVectorWolrd;
+    }
+
+    /// <summary>
+    /// Funktion zum Zeichnen des Soldaten.
+    /// </summary>
+    /// <param name="window">Das Fenster.</param>
+    public override void Draw(RenderWindow window)
+    {
+        window.Draw(this.enemySprite);
+    }
+
+    /// <summary>
+    /// Funktion zum überprüfen ob der Boss seinen Wegpunkt erreicht hat.
+    /// </summary>
+    public override void CheckIfWaypointReached()
+    {
+        // A waypoint counts as reached within 2 units; at speed 50 and 60 frames a second a step
+        // is about 0.83, so the check is not skipped over.
+        if (Utils.Instance.Distance(this.originalPosition, this.wayPointToWalkTo) <= 2)
+        {
+            indexOfNextWaypoint++;
+            if (indexOfNextWaypoint < this.level.wayPoints.Count)
+            {
+                GetNextWaypoint();
+            }
+            else
+            {
+                // Passing the last waypoint costs the level 2 life and removes the soldier.
+                this.level.hp -= damage;
+
+                Die();
+            }
+        }
+    }
+
+    /// <summary>
+    /// Bekommt den nächsten Wegpunkt.
+    /// </summary>
+    public override void GetNextWaypoint()
+    {
+        if (indexOfNextWaypoint < this.level.wayPoints.Count)
+        {
+            wayPointToWalkTo = level.wayPoints[indexOfNextWaypoint];
+            movingVector = Utils.Instance.DirectionBetweenPoints(this.originalPosition, wayPointToWalkTo);
+        }
+        else if (indexOfNextWaypoint >= this.level.wayPoints.Count)
+        {
+            this.level.hp -= damage;
+
+            Die();
+        }
+
+    }
+
+    /// <summary>
+    /// Der Boss soll Schaden bekommen.
+    /// </summary>
+    /// <param name="damage">Der Schaden der abgezogen werden soll.</param>
+    public override void GetDamage(int damage)
+    {
+        // Health may go below zero; Update treats anything at or under zero as defeated.
+        hp -= damage;
+    }
+
+    /// <summary>
+    /// Der Soldat wird aus der Gegners List entfernt.
+    /// </summary>
+    public override void Die()
+    {
+        // Removes this soldier from the level's enemy list.
+        this.level.enemies.Remove(this);
+    }
+
+    /// <summary>
+    /// Die aktuelle position des Soldaten.
+    /// </summary>
+    /// <returns>Die aktuelle Position.</returns>
+    public override Vector2f GetPosition()
+    {
+        // Returns the drawn position including the offset, so arrows aim at the sprite, not the
+        // path.
+        return this.enemySprite.Position;
+    }
+}
