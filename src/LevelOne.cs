@@ -3,9 +3,6 @@ using SFML.Graphics;
 using SFML.System;
 using System.Collections.Generic;
 using System.Linq;
-using Levels;
-using Entities;
-using GameObjects;
 
 
 public class LevelOne : LevelBlueprint
@@ -353,14 +350,14 @@ public class LevelOne : LevelBlueprint
         game.oldLevel = this;//refrance of the level to use 
         game.swapFromLevelToLevel = true;//lets the game class know to swap
         game.levels[1].Initialize(window,game);//calls the initliaze function
-        game.currentScene = Levels.Game.allScenes.LevelTwo;//sets the current scene to a new scene values
+        game.currentScene = Game.allScenes.LevelTwo;//sets the current scene to a new scene values
     }
     public override void LoadStartmenu()
     {
         game.oldLevel = this;//refrance of the level to use 
         game.swapFromLevelToStart = true;//lets the game class know to swap
         game.startmenu.Initialize(window, game);//calls the initliaze function
-        game.currentScene = Levels.Game.allScenes.Startmenu;//sets the current scene to a new scene values
+        game.currentScene = Game.allScenes.Startmenu;//sets the current scene to a new scene values
     }
 
     /// <summary>

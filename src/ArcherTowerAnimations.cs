@@ -1,0 +1,9 @@
+/// <summary>
+/// Animations of the archer tower: one idle frame, then three shoot frames for each direction.
+/// </summary>
+public enum ArcherTowerAnimations
+{
+    Idel,
+    ShootRight,
+    ShootLeft
+}
