@@ -492,6 +492,13 @@ using System.Linq;
             game.levels[1].Initialize(window, game);
             game.currentScene = Game.allScenes.LevelTwo;
         }
+
+		public override void LoadLevelThree() {
+            game.oldLevel = this;
+            game.swapFromLevelToLevel = true;
+            game.levels[2].Initialize(window, game);
+            game.currentScene = Game.allScenes.LevelThree;
+        }
 		
 		public override void LoadStartmenu() {
             game.oldLevel = this;
