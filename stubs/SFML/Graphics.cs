@@ -83,24 +83,34 @@ namespace SFML.Graphics
         public float Rotation { get; set; }
     }
 
+    /// <summary>Native textures or fonts, loaded once per file and kept for the whole run.</summary>
+    internal static class NativeFiles
+    {
+        /// <summary>Throws when the file cannot be loaded.</summary>
+        internal static IntPtr Load(Dictionary<string, IntPtr> loaded, string filename, Func<string, IntPtr> create)
+        {
+            string path = Path.GetFullPath(filename);
+            if (!loaded.TryGetValue(path, out IntPtr handle))
+            {
+                handle = create(path);
+                if (handle == IntPtr.Zero)
+                {
+                    throw new IOException("Failed to load " + filename);
+                }
+                loaded[path] = handle;
+            }
+            return handle;
+        }
+    }
+
     public class Texture
     {
         private static readonly Dictionary<string, IntPtr> loaded = new Dictionary<string, IntPtr>();
         internal readonly IntPtr handle;
 
-        /// <summary>Throws when the file cannot be loaded.</summary>
         public Texture(string filename)
         {
-            string path = Path.GetFullPath(filename);
-            if (!loaded.TryGetValue(path, out handle))
-            {
-                handle = sfTexture_createFromFile(path, IntPtr.Zero);
-                if (handle == IntPtr.Zero)
-                {
-                    throw new IOException("Failed to load texture from " + filename);
-                }
-                loaded[path] = handle;
-            }
+            handle = NativeFiles.Load(loaded, filename, path => sfTexture_createFromFile(path, IntPtr.Zero));
         }
 
         public Vector2u Size => sfTexture_getSize(handle);
@@ -114,19 +124,9 @@ namespace SFML.Graphics
         private static readonly Dictionary<string, IntPtr> loaded = new Dictionary<string, IntPtr>();
         internal readonly IntPtr handle;
 
-        /// <summary>Throws when the file cannot be loaded.</summary>
         public Font(string filename)
         {
-            string path = Path.GetFullPath(filename);
-            if (!loaded.TryGetValue(path, out handle))
-            {
-                handle = sfFont_createFromFile(path);
-                if (handle == IntPtr.Zero)
-                {
-                    throw new IOException("Failed to load font from " + filename);
-                }
-                loaded[path] = handle;
-            }
+            handle = NativeFiles.Load(loaded, filename, sfFont_createFromFile);
         }
 
         [DllImport("csfml-graphics")] private static extern IntPtr sfFont_createFromFile([MarshalAs(UnmanagedType.LPUTF8Str)] string filename);
