@@ -22,8 +22,8 @@ public class LevelTests : GameTest
     public void WaveReleasesAnEnemyEveryTwoSecondsAndOneReachingTheEndCostsHp()
     {
         LevelBlueprint level = Play(0);
-        // The next-wave button, held across two frames: the first queues the wave, the second
-        // sets readyForNextWave again, which the release needs.
+        // The next-wave button, held across two frames: the first sets readyForNextWave, the
+        // second queues the wave and sets it again, which the release needs.
         Click(1780, 980, () => { level.Update(Frame60); level.Update(Frame60); });
         Assert.Equal(1, level.wave);
         Assert.Equal(4, level.enemiesThisWave.Count);
