@@ -37,13 +37,19 @@ public abstract class GameTest : IDisposable
         typeof(Game).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(game, args);
     }
 
-    /// <summary>Opens a level from the start menu, as its button does, and leaves its story.</summary>
-    protected LevelBlueprint Play(int index)
+    /// <summary>Picks level one, two or three on the start menu, as its button does.</summary>
+    protected void PickLevel(int index)
     {
         Startmenu menu = (Startmenu)game.startmenu;
         if (index == 0) menu.LoadLevelOne();
         if (index == 1) menu.LoadLevelTwo();
         if (index == 2) menu.LoadLevelThree();
+    }
+
+    /// <summary>Opens a level from the start menu and leaves its story.</summary>
+    protected LevelBlueprint Play(int index)
+    {
+        PickLevel(index);
         Frame();
         LevelBlueprint level = game.levels[index];
         level.indexOfStorryText = 4;

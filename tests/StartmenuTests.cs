@@ -21,9 +21,7 @@ public class StartmenuTests : GameTest
     public void PickingALevelOpensItsStoryAndTearsDownTheMenu(int index, Game.allScenes scene)
     {
         Startmenu menu = (Startmenu)game.startmenu;
-        if (index == 0) menu.LoadLevelOne();
-        if (index == 1) menu.LoadLevelTwo();
-        if (index == 2) menu.LoadLevelThree();
+        PickLevel(index);
 
         LevelBlueprint level = game.levels[index];
         Assert.Equal(scene, game.currentScene);
