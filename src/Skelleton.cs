@@ -154,7 +154,7 @@ public class Skelleton : GameObject
         // Ten frames per second; after 2.5 seconds animationTime is 25, and 25 mod 19 gives column
         // 6.
         this.animationTime += deltaTime * 10;
-        int animationLine = 1;
+        int animationLine = 0;
 
         // Moving right uses the top row, moving left the second row, whose top edge is one frame
         // height down.
