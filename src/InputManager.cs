@@ -97,7 +97,6 @@ public class InputManager{
         {
             if(key.Value == true)
             {
-                isKeyPressed[key.Key] = false;
                 keysUpThisFrame[key.Key] = false;
             }
         }
@@ -114,7 +113,6 @@ public class InputManager{
         {
             if(button.Value == true)
             {
-                isMouseButtonPressed[button.Key] = false;
                 mouseButtonsUpThisFrame[button.Key] = false;
             }
         }
