@@ -60,11 +60,11 @@ using System.Linq;
                  new Vector2f(455, 894),
             };
 
-            // Path points in the order they are listed. Enemies are spawned at (1920, 245), not at
-            // the first point.
+            // Path points in the order they are listed. Enemies are spawned at (1920, 245), the
+            // first point, and head for the second.
             wayPoints = new List<Vector2f>()
             {
-                new Vector2f(192, 245),
+                new Vector2f(1920, 245),
                 new Vector2f(882, 237),
                 new Vector2f(793, 274),
                 new Vector2f(747, 333),
