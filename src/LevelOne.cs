@@ -49,9 +49,8 @@ public class LevelOne : LevelBlueprint
     }
 
     /// <summary>
-    /// Resets shared lists so the level can be initialized again from scratch. Pause overlays and
-    /// pauseMenuIsLoaded are not reset here. Initialize resets the flag, and the overlay list keeps
-    /// growing by one sprite per reload, but later sprites are drawn at the same spot.
+    /// Resets shared lists so the level can be initialized again from scratch. pauseMenuIsLoaded is
+    /// not reset here; Initialize resets it, so the next pause builds the overlay and buttons anew.
     /// </summary>
     public override void DeInitialize()
     {
@@ -65,6 +64,7 @@ public class LevelOne : LevelBlueprint
         projectile.Clear();
         wayPoints.Clear();
         butonsForPauseMenu.Clear();
+        overlayForPauseMenu.Clear();
     }
     public override void Update(float deltaTime)
     {

@@ -99,8 +99,8 @@ public class LevelThree : LevelBlueprint
     }
 
     /// <summary>
-    /// This empties the shared lists so that another Initialize starts clean. positionOfTowers,
-    /// gameTime and the pause overlay sprites are not cleared.
+    /// This empties the shared lists so that another Initialize starts clean. positionOfTowers and
+    /// gameTime are not cleared.
     /// </summary>
     public override void DeInitialize()
     {
@@ -117,6 +117,7 @@ public class LevelThree : LevelBlueprint
         // pauseMenuIsLoaded is left true, so after a restart the pause buttons are not rebuilt
         // until Initialize resets the flag.
         this.butonsForPauseMenu.Clear();
+        this.overlayForPauseMenu.Clear();
     }
 
     public override void Update(float deltaTime)

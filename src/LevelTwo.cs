@@ -103,6 +103,7 @@ using System.Linq;
             projectile.Clear();
             wayPoints.Clear();
             butonsForPauseMenu.Clear();
+            overlayForPauseMenu.Clear();
         }
 		
 		public override void Update(float deltaTime) {
