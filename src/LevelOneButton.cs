@@ -40,8 +40,8 @@ public class LevelOneButton:Button
             int TopIntRect = (int)spriteBounds.Top;
             int widthIntRect = (int)spriteBounds.Width;
             int heightIntRect = (int)spriteBounds.Height;
-            IntRect IntRectTower = new IntRect(LeftIntRect,TopIntRect,widthIntRect,heightIntRect);
-            if(PhysicsManager.Instance.CheckCollisionsAABBwithPoint(IntRectTower,mousePosition) && isClickable)
+            IntRect IntRectButton = new IntRect(LeftIntRect,TopIntRect,widthIntRect,heightIntRect);
+            if(PhysicsManager.Instance.CheckCollisionsAABBwithPoint(IntRectButton,mousePosition) && isClickable)
             {
                 // The load comes before isClickable is cleared, so a repeated click in the same
                 // input state cannot start the level twice.

@@ -57,10 +57,10 @@ public class LevelThreeButton : Button
             // against the mouse position.
             FloatRect spriteBoundaries = buttonSprite.GetGlobalBounds();
             int spriteLeft= (int)spriteBoundaries.Left;
-            int spriteRight = (int)spriteBoundaries.Top;
+            int spriteTop = (int)spriteBoundaries.Top;
             int spriteWidth = (int)spriteBoundaries.Width;
             int spriteHeight = (int)spriteBoundaries.Height;
-            IntRect spriteBoundariesInt = new IntRect(spriteLeft, spriteRight, spriteWidth, spriteHeight);
+            IntRect spriteBoundariesInt = new IntRect(spriteLeft, spriteTop, spriteWidth, spriteHeight);
 
             if (PhysicsManager.Instance.CheckCollisionsAABBwithPoint(spriteBoundariesInt, mousePos))
             {

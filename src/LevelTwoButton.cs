@@ -53,10 +53,10 @@ public class LevelTwoButton : Button
             // Bounds are truncated to integers for the point-in-rectangle test.
             FloatRect spriteBoundaries = buttonSprite.GetGlobalBounds();
             int spriteLeft= (int)spriteBoundaries.Left;
-            int spriteRight = (int)spriteBoundaries.Top;
+            int spriteTop = (int)spriteBoundaries.Top;
             int spriteWidth = (int)spriteBoundaries.Width;
             int spriteHeight = (int)spriteBoundaries.Height;
-            IntRect spriteBoundariesInt = new IntRect(spriteLeft, spriteRight, spriteWidth, spriteHeight);
+            IntRect spriteBoundariesInt = new IntRect(spriteLeft, spriteTop, spriteWidth, spriteHeight);
 
             // isClickable stops a second trigger while the click condition persists. It is cleared
             // here and restored by the else branch.

@@ -40,10 +40,10 @@ public class LoadArcherTowerButton : Button
 
             FloatRect spriteBoundaries = buttonSprite.GetGlobalBounds();
             int spriteLeft= (int)spriteBoundaries.Left;
-            int spriteRight = (int)spriteBoundaries.Top;
+            int spriteTop = (int)spriteBoundaries.Top;
             int spriteWidth = (int)spriteBoundaries.Width;
             int spriteHeight = (int)spriteBoundaries.Height;
-            IntRect spriteBoundariesInt = new IntRect(spriteLeft, spriteRight, spriteWidth, spriteHeight);
+            IntRect spriteBoundariesInt = new IntRect(spriteLeft, spriteTop, spriteWidth, spriteHeight);
 
             // The isClickable check keeps one click from spawning repeatedly across frames while
             // the condition holds.

@@ -33,10 +33,10 @@ public class LoadPauseMenuButton : Button
 
             FloatRect spriteBoundaries = buttonSprite.GetGlobalBounds();
             int spriteLeft= (int)spriteBoundaries.Left;
-            int spriteRight = (int)spriteBoundaries.Top;
+            int spriteTop = (int)spriteBoundaries.Top;
             int spriteWidth = (int)spriteBoundaries.Width;
             int spriteHeight = (int)spriteBoundaries.Height;
-            IntRect spriteBoundariesInt = new IntRect(spriteLeft, spriteRight, spriteWidth, spriteHeight);
+            IntRect spriteBoundariesInt = new IntRect(spriteLeft, spriteTop, spriteWidth, spriteHeight);
 
             // Requires both a hit and isClickable, so the pause menu loads at most once until the
             // button re-arms.

@@ -33,10 +33,10 @@ public class NextTextButton : Button
 
             FloatRect spriteBoundaries = buttonSprite.GetGlobalBounds();
             int spriteLeft= (int)spriteBoundaries.Left;
-            int spriteRight = (int)spriteBoundaries.Top;
+            int spriteTop = (int)spriteBoundaries.Top;
             int spriteWidth = (int)spriteBoundaries.Width;
             int spriteHeight = (int)spriteBoundaries.Height;
-            IntRect spriteBoundariesInt = new IntRect(spriteLeft, spriteRight, spriteWidth, spriteHeight);
+            IntRect spriteBoundariesInt = new IntRect(spriteLeft, spriteTop, spriteWidth, spriteHeight);
 
             // isClickable limits the action to one trigger until a frame without the click
             // condition passes.
