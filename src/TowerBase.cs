@@ -42,7 +42,7 @@ public class TowerBase:GameObject
     public bool inAnyMenu = false;
 
     public RenderWindow window;
-    public allStatuses currenrState;
+    public allStatuses currentState;
 
     public override void InitializeTower(Vector2f basePosition, LevelBlueprint Level, Sprite Sprite, RenderWindow Window)
     {
@@ -58,7 +58,7 @@ public class TowerBase:GameObject
     }
     public override void Update(float deltaTime){
         gameTime += deltaTime;
-        switch(currenrState)
+        switch(currentState)
         {
             case allStatuses.Empty:
                 {
@@ -119,7 +119,7 @@ public class TowerBase:GameObject
                     projectileIsSpawned = false;
                 }
 
-                int newXPos = (int)(xTextureRecPos * towerSprite.TextureRect.Width);
+                int newXPos = xTextureRecPos * towerSprite.TextureRect.Width;
                 towerSprite.TextureRect = new IntRect(newXPos,yPos, towerSprite.TextureRect.Width, towerSprite.TextureRect.Height);
                 // Range checks use towerSprite.Position, which is offset from the foundation
                 // position, not the clicked slot itself.
@@ -187,7 +187,7 @@ public class TowerBase:GameObject
             break;
 
             default:
-                currenrState = allStatuses.Empty;
+                currentState = allStatuses.Empty;
                 break;
         }
        
@@ -221,13 +221,13 @@ public class TowerBase:GameObject
         if(level.gold >=goldToSubtract)
         {
             level.SubtractGold(goldToSubtract);
-            currenrState = allStatuses.ArcherTower;
+            currentState = allStatuses.ArcherTower;
             // Indices follow ArcherTowerAnimations: one idle frame, then three shoot frames for
             // each direction.
             frameCountPerAnimation = new int[3];
             frameCountPerAnimation[0] = 1;
-            frameCountPerAnimation[1] = 3;
-            frameCountPerAnimation[2] = 3;
+            frameCountPerAnimation[1] = ARCHER_TOWER_TILING_X;
+            frameCountPerAnimation[2] = ARCHER_TOWER_TILING_X;
             range = 300f;
             timeToAttack = 2f;
             levelofTower = 1;
@@ -253,7 +253,7 @@ public class TowerBase:GameObject
         if(level.gold >=goldToSubtract)
         {
             level.SubtractGold(goldToSubtract);
-            currenrState = allStatuses.MageTower;
+            currentState = allStatuses.MageTower;
             range = 250f;
             timeToAttack = 2f;
             levelofTower = 1;
@@ -280,10 +280,10 @@ public class TowerBase:GameObject
         if(level.gold >=goldToSubtract)
         {
             level.SubtractGold(goldToSubtract);
-            currenrState = allStatuses.MortarTower;
+            currentState = allStatuses.MortarTower;
             frameCountPerAnimation = new int[2];
             frameCountPerAnimation[0] = 1;
-            frameCountPerAnimation[1] = 8;
+            frameCountPerAnimation[1] = MORTAR_TOWER_TILING_X;
             range = 250f;
             timeToAttack = 2f;
             levelofTower = 1;
@@ -311,7 +311,7 @@ public class TowerBase:GameObject
     {
         if(levelofTower < 3)
         {
-            switch(currenrState)
+            switch(currentState)
             {
                 case TowerBase.allStatuses.ArcherTower:
                     if(levelofTower == 1 && level.gold >=10)
@@ -453,9 +453,9 @@ public class TowerBase:GameObject
         towerMenuSprite.Position = new Vector2f(position.X-40,position.Y-150);
         currentOverlayForMenu.Add(towerMenuSprite);
 
-        LevelUpButton loadArcherTowerButton = new LevelUpButton();
-        loadArcherTowerButton.Initialize(this,new Texture("./Assets/UI_Elements/Buttons/InGame/TowerMenuButtons/LevelUpButton.png"),new Vector2f(position.X-40+10,position.Y-140));
-        currentButtonsForMenu.Add(loadArcherTowerButton);
+        LevelUpButton levelUpButton = new LevelUpButton();
+        levelUpButton.Initialize(this,new Texture("./Assets/UI_Elements/Buttons/InGame/TowerMenuButtons/LevelUpButton.png"),new Vector2f(position.X-40+10,position.Y-140));
+        currentButtonsForMenu.Add(levelUpButton);
         
         
         UnLoadTowerMenuButton unLoadTowerMenuButton = new UnLoadTowerMenuButton();

@@ -15,7 +15,7 @@ public class LevelTests : GameTest
         Assert.True(level.isInGameState);
         Assert.True(level.drawText);
         Assert.Equal(level.positionOfTowers.Count, level.towers.Count);
-        Assert.All(level.towers, tower => Assert.Equal(TowerBase.allStatuses.Empty, ((TowerBase)tower).currenrState));
+        Assert.All(level.towers, tower => Assert.Equal(TowerBase.allStatuses.Empty, ((TowerBase)tower).currentState));
     }
 
     [Fact]

@@ -29,14 +29,14 @@ public class TowerTests : GameTest
         Tower(level, 1).SpawnMageTower();
         Tower(level, 2).SpawnMorterTower();
 
-        Assert.Equal(TowerBase.allStatuses.ArcherTower, Tower(level, 0).currenrState);
-        Assert.Equal(TowerBase.allStatuses.MageTower, Tower(level, 1).currenrState);
-        Assert.Equal(TowerBase.allStatuses.Empty, Tower(level, 2).currenrState);
+        Assert.Equal(TowerBase.allStatuses.ArcherTower, Tower(level, 0).currentState);
+        Assert.Equal(TowerBase.allStatuses.MageTower, Tower(level, 1).currentState);
+        Assert.Equal(TowerBase.allStatuses.Empty, Tower(level, 2).currentState);
         Assert.Equal(0, level.gold);
 
         level.gold = 10;
         Tower(level, 2).SpawnMorterTower();
-        Assert.Equal(TowerBase.allStatuses.MortarTower, Tower(level, 2).currenrState);
+        Assert.Equal(TowerBase.allStatuses.MortarTower, Tower(level, 2).currentState);
         Assert.Equal(0, level.gold);
     }
 
