@@ -139,8 +139,7 @@ public class Arrow : GameObject
         // Direction and rotation both point from the arrow to the target's current drawn position.
         this.movingDirectionVector = Utils.Instance.DirectionBetweenPoints(this.arrowSprite.Position, target.GetPosition());
 
-        SFML.System.Vector2f directionVector = Utils.Instance.DirectionBetweenPoints(this.arrowSprite.Position, target.GetPosition());
-        this.rotationAngle = Utils.Instance.Angle(directionVector);
+        this.rotationAngle = Utils.Instance.Angle(this.movingDirectionVector);
         this.arrowSprite.Rotation = this.rotationAngle;
     }
 }

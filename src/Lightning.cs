@@ -28,9 +28,9 @@ public class Lightning:GameObject
         level  = Level;
         speed  = 250;
         damage = Damage;
-        Vector2f movingDirectionvector = Utils.Instance.DirectionBetweenPoints(Position, target.GetPosition());
+        Vector2f directionVector = Utils.Instance.DirectionBetweenPoints(Position, target.GetPosition());
 
-        rotationAngle = Utils.Instance.Angle(movingDirectionvector);
+        rotationAngle = Utils.Instance.Angle(directionVector);
         Texture tempTexture =  new Texture("./Assets/Projectiles/Blitz.png");
         lightningSprite = new Sprite(tempTexture);
         //Overlay Splite
@@ -80,11 +80,9 @@ public class Lightning:GameObject
     {
         // Set the direction vector towards the taret
         movingDirectionVector = Utils.Instance.DirectionBetweenPoints(lightningSprite.Position, target.GetPosition());
-        
-        Vector2f directionVector = Utils.Instance.DirectionBetweenPoints(lightningSprite.Position, target.GetPosition());
 
         // Calculate and set the rotation angle for the lightning sprite
-        rotationAngle = Utils.Instance.Angle(directionVector);
+        rotationAngle = Utils.Instance.Angle(movingDirectionVector);
         lightningSprite.Rotation = rotationAngle;
     }
 }

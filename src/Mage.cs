@@ -130,7 +130,7 @@ public class Mage : GameObject
         this.enemySprite = new Sprite(enemyTexture);
         // A frame is one twentieth of the width and a quarter of the height, since the sheet has
         // four rows.
-        this.enemySprite.TextureRect = new IntRect(0, 0, (int)(enemyTexture.Size.X / 20), (int)(enemyTexture.Size.Y / ENEMY_TILING_Y));
+        this.enemySprite.TextureRect = new IntRect(0, 0, (int)(enemyTexture.Size.X / ENEMY_TILING_X), (int)(enemyTexture.Size.Y / ENEMY_TILING_Y));
         this.enemySprite.Origin = new Vector2f(enemySprite.TextureRect.Width / 2, enemySprite.TextureRect.Height / 2);
         this.enemySprite.Position = position + offsetVector;
     }

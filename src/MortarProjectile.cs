@@ -51,7 +51,7 @@ public class MortarProjectile:GameObject
         // Index 1 is the explode animation with 5 frames, matching MORTAR_PROJECTILE_TILING_X.
         frameCountPerAnimations = new int[2];
         frameCountPerAnimations[0] = 1;
-        frameCountPerAnimations[1] = 5;
+        frameCountPerAnimations[1] = MORTAR_PROJECTILE_TILING_X;
     }
 
     public override void Update(float deltaTime)
@@ -59,12 +59,12 @@ public class MortarProjectile:GameObject
         if(progress < 1f)
         {
 
-            float tardgetdistance = Utils.Instance.Distance(startPosition,endPosition);
+            float targetDistance = Utils.Instance.Distance(startPosition,endPosition);
             float movementIncrement = deltaTime * speed;
             // Progress advances by distance covered over the straight-line length, e.g. 250 speed
             // * 0.02 s = 5 units over a 200-unit gap adds 0.025. If start and end coincide the
             // length is zero and the division yields infinity, which the clamp turns into 1.
-            progress += movementIncrement/tardgetdistance;
+            progress += movementIncrement/targetDistance;
             
             
             // The clamp keeps t inside [0,1] so the last point lands exactly on endPosition.
