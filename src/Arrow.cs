@@ -107,9 +107,9 @@ public class Arrow : GameObject
                 // The direction is taken again every frame, so the arrow follows a moving target.
                 SetNewMovingDVector();
 
-                Vector2f movingVectorWolrd = this.movingDirectionVector * actMoveDistance;
+                Vector2f movingVectorWorld = this.movingDirectionVector * actMoveDistance;
 
-                this.arrowSprite.Position += movingVectorWolrd;
+                this.arrowSprite.Position += movingVectorWorld;
             }
             else
             {

@@ -149,7 +149,7 @@ public class Skelleton : GameObject
 
         this.distanceTravled += actMoveDistance;
 
-        Vector2f movingVectorWolrd = this.movingVector * actMoveDistance;
+        Vector2f movingVectorWorld = this.movingVector * actMoveDistance;
 
         // Ten frames per second; after 2.5 seconds animationTime is 25, and 25 mod 19 gives column
         // 6.
@@ -158,12 +158,12 @@ public class Skelleton : GameObject
 
         // Moving right uses the top row, moving left the second row, whose top edge is one frame
         // height down.
-        if (movingVectorWolrd.X >= 0)
+        if (movingVectorWorld.X >= 0)
         {
             currentAnimation = AnimationsOfEnemysNormal.MoveRight;
         }
 
-        else if (movingVectorWolrd.X < 0)
+        else if (movingVectorWorld.X < 0)
         {
             currentAnimation = AnimationsOfEnemysNormal.MoveLeft;
             animationLine = this.enemySprite.TextureRect.Height;
@@ -176,9 +176,9 @@ public class Skelleton : GameObject
 
 
 
-        this.enemySprite.Position += movingVectorWolrd;
+        this.enemySprite.Position += movingVectorWorld;
         // Both positions move by the same step so the drawn offset stays fixed.
-        this.originalPosition += movingVectorWolrd;
+        this.originalPosition += movingVectorWorld;
     }
 
     /// <summary>

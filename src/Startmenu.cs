@@ -54,9 +54,9 @@
             // clicks in that time are ignored.
             if (gameTime > 1)
             {
-                foreach (Button elment in uiElement)
+                foreach (Button element in uiElement)
                 {
-                    elment.Update(deltaTime, window);
+                    element.Update(deltaTime, window);
                 }
             }
         }
@@ -64,9 +64,9 @@
         public override void Draw(RenderWindow window) {
             window.Clear(Color.Blue);
             window.Draw(backgroundSprite);
-            foreach (Button elment in uiElement)
+            foreach (Button element in uiElement)
             {
-                elment.Draw(window);
+                element.Draw(window);
             }
             window.Display();
         }
