@@ -67,7 +67,7 @@ public abstract class LevelBlueprint : Scene
 	
 	//pause menu
 	public virtual void UILoadPauseMenu() { }
-    public virtual void UIUnLaodPauseMenu() { }
+    public virtual void UIUnLoadPauseMenu() { }
 	
 	//New Wave
 	public virtual void LoadNextWave() { }

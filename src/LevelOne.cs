@@ -8,7 +8,7 @@ using System.Linq;
 public class LevelOne : LevelBlueprint
 {
     private Game game;//the ref to the game class
-    List<Button> butonsForPauseMenu = new();
+    List<Button> buttonsForPauseMenu = new();
     List<Sprite> overlayForPauseMenu = new();
     private RenderWindow window;//the window to render to
     public enum allStatesOfTheScene{storryState,gameState,endState}//sets the diffrent states of the scene
@@ -63,7 +63,7 @@ public class LevelOne : LevelBlueprint
         towers.Clear();
         projectile.Clear();
         wayPoints.Clear();
-        butonsForPauseMenu.Clear();
+        buttonsForPauseMenu.Clear();
         overlayForPauseMenu.Clear();
     }
     public override void Update(float deltaTime)
@@ -78,20 +78,17 @@ public class LevelOne : LevelBlueprint
                     // Story pages swap only the last overlay, so LoadStorryState must add the text
                     // sprite last. A new texture is loaded every frame while the index stays on a
                     // page.
-                    int j = gameOverlays.Count() - 1;
-                    gameOverlays[j] = sprite;
+                    gameOverlays[gameOverlays.Count() - 1] = sprite;
                 }else if(indexOfStorryText == 2)
                 {
                     Sprite sprite = new Sprite(new Texture("./Assets/UI_Elements/Overlay_In_Game/Level_One_Text/Text_Three.png"));
                     sprite.Position = new Vector2f(569, 250);
-                    int j = gameOverlays.Count() - 1;
-                    gameOverlays[j] = sprite;
+                    gameOverlays[gameOverlays.Count() - 1] = sprite;
                 }else if(indexOfStorryText == 3)
                 {
                     Sprite sprite = new Sprite(new Texture("./Assets/UI_Elements/Overlay_In_Game/Level_One_Text/Text_Four.png"));
                     sprite.Position = new Vector2f(569, 250);
-                    int j = gameOverlays.Count() - 1;
-                    gameOverlays[j] = sprite;
+                    gameOverlays[gameOverlays.Count() - 1] = sprite;
                 }else if(indexOfStorryText > 3)
                 {
                     LoadGameState();
@@ -151,7 +148,7 @@ public class LevelOne : LevelBlueprint
                     }
                 }else
                 {
-                    foreach (Button button in butonsForPauseMenu)//updates buttons
+                    foreach (Button button in buttonsForPauseMenu)//updates buttons
                     {
                         button.Update(deltaTime,window);
                     }
@@ -200,9 +197,9 @@ public class LevelOne : LevelBlueprint
         }
         if(!isInPauseMenu)
         {
-            foreach (Sprite spirte in gameOverlays)//draws overlays to buffer
+            foreach (Sprite sprite in gameOverlays)//draws overlays to buffer
             {
-                window.Draw(spirte);
+                window.Draw(sprite);
             }
             foreach (Button button in gameButtons)//draws buttons to buffer
             {
@@ -210,11 +207,11 @@ public class LevelOne : LevelBlueprint
             }
         }else
         {
-            foreach (Sprite spirte in overlayForPauseMenu)//draws overlays to buffer
+            foreach (Sprite sprite in overlayForPauseMenu)//draws overlays to buffer
             {
-                window.Draw(spirte);
+                window.Draw(sprite);
             }
-            foreach (Button button in butonsForPauseMenu)//draws buttons to buffer
+            foreach (Button button in buttonsForPauseMenu)//draws buttons to buffer
             {
                 button.Draw(window);
             }
@@ -232,18 +229,18 @@ public class LevelOne : LevelBlueprint
         mapSprite = new Sprite(mapTexture);//creates a new sprite with the path
         mapSprite.Position = new Vector2f(0, 0);//changes possition of map to 0
         //creates new overlays buttons and adds them to lists
-        Sprite overlay1 = new Sprite(new Texture("./Assets/UI_Elements/Overlay_In_Game/BottomBar.png"));
-        overlay1.Position = new Vector2f(0, 935);
-        gameOverlays.Add(overlay1);
-        Sprite overlay2 = new Sprite(new Texture("./Assets/UI_Elements/Overlay_In_Game/Backround_for_Text.png"));
-        overlay2.Position = new Vector2f(505, 172);
-        gameOverlays.Add(overlay2);
-        Sprite overlay3 = new Sprite(new Texture("./Assets/UI_Elements/Overlay_In_Game/Level_One_Text/Text_One.png"));
-        overlay3.Position = new Vector2f(569, 250);
-        gameOverlays.Add(overlay3);
-        NextTextButton b = new NextTextButton();
-        b.Initialize(this, new Texture("./Assets/UI_Elements/Buttons/InGame/NextLevel.png"), new Vector2f(878,825));
-        gameButtons.Add(b);
+        Sprite bottomBar = new Sprite(new Texture("./Assets/UI_Elements/Overlay_In_Game/BottomBar.png"));
+        bottomBar.Position = new Vector2f(0, 935);
+        gameOverlays.Add(bottomBar);
+        Sprite backgroundForText = new Sprite(new Texture("./Assets/UI_Elements/Overlay_In_Game/Backround_for_Text.png"));
+        backgroundForText.Position = new Vector2f(505, 172);
+        gameOverlays.Add(backgroundForText);
+        Sprite textBox = new Sprite(new Texture("./Assets/UI_Elements/Overlay_In_Game/Level_One_Text/Text_One.png"));
+        textBox.Position = new Vector2f(569, 250);
+        gameOverlays.Add(textBox);
+        NextTextButton nextTextButton = new NextTextButton();
+        nextTextButton.Initialize(this, new Texture("./Assets/UI_Elements/Buttons/InGame/NextLevel.png"), new Vector2f(878,825));
+        gameButtons.Add(nextTextButton);
     }
     /// <summary>
     /// The first two lists are swapped in whole, which drops the story overlays and the story
@@ -256,26 +253,26 @@ public class LevelOne : LevelBlueprint
         mapSprite =  new Sprite(mapTexture);//creates a sprite to use
         drawText = true;
         //creates new overlays buttons and adds them to lists
-        List<GameObject> tempListGameOjects = new List<GameObject>();
+        List<GameObject> tempListGameObjects = new List<GameObject>();
         List<Sprite> tempListSprites = new List<Sprite>();
         List<Button> tempListButton = new List<Button>();
-        Sprite overlay1 = new Sprite(new Texture("./Assets/UI_Elements/Overlay_In_Game/BottomBar.png"));
-        overlay1.Position = new Vector2f(0, 935);
-        tempListSprites.Add(overlay1);
-        LoadPauseMenuButton b = new LoadPauseMenuButton();
-        b.Initialize(this,new Texture("./Assets/UI_Elements/Buttons/InGame/Pause.png"), new Vector2f(1674,57));
-        tempListButton.Add(b);
+        Sprite bottomBar = new Sprite(new Texture("./Assets/UI_Elements/Overlay_In_Game/BottomBar.png"));
+        bottomBar.Position = new Vector2f(0, 935);
+        tempListSprites.Add(bottomBar);
+        LoadPauseMenuButton pauseButton = new LoadPauseMenuButton();
+        pauseButton.Initialize(this,new Texture("./Assets/UI_Elements/Buttons/InGame/Pause.png"), new Vector2f(1674,57));
+        tempListButton.Add(pauseButton);
         NextWaveButton waveButton = new NextWaveButton();
         waveButton.Initialize(this, new Texture("./Assets/UI_Elements/Buttons/InGame/NextW.png"), new Vector2f(1703,938));
         tempListButton.Add(waveButton);
-        gameObjects = tempListGameOjects;
+        gameObjects = tempListGameObjects;
         gameOverlays = tempListSprites;
         gameButtons = tempListButton;
         foreach (Vector2f pos in positionOfTowers)//loads in all towers
         {
             TowerBase tower = new TowerBase();
             // Each spot starts as an empty tower base with a placeholder sprite.
-            tower.InitializeTower(new Vector2f(pos.X,pos.Y),this,new Sprite(new Texture("./Assets/Towers/Empty/dot.png")),window);
+            tower.InitializeTower(pos,this,new Sprite(new Texture("./Assets/Towers/Empty/dot.png")),window);
             towers.Add(tower);
         }
     }
@@ -371,17 +368,17 @@ public class LevelOne : LevelBlueprint
             Sprite overlayPause = new Sprite(new Texture("./Assets/UI_Elements/Overlay_In_Game/PauseMenu.png"));//overlay texture
             overlayPause.Position = new Vector2f(640, 139);//position
             overlayForPauseMenu.Add(overlayPause);//adds texture to list
-            UnLoadPauseMenuButton buttonEndMenu = new UnLoadPauseMenuButton();//button class
-            buttonEndMenu.Initialize(this,new Texture("./Assets/UI_Elements/Buttons/InGame/Resume.png"), new Vector2f(1009,856));//texture & position
-            butonsForPauseMenu.Add(buttonEndMenu);//buttons added to list
-            StartmenuButton buttonLevel2 = new StartmenuButton();//button class
-            buttonLevel2.Initialize(this,new Texture("./Assets/UI_Elements/Buttons/InGame/Home.png"), new Vector2f(749,856));//texture & position
-            butonsForPauseMenu.Add(buttonLevel2);//buttons added to list
+            UnLoadPauseMenuButton resumeButton = new UnLoadPauseMenuButton();//button class
+            resumeButton.Initialize(this,new Texture("./Assets/UI_Elements/Buttons/InGame/Resume.png"), new Vector2f(1009,856));//texture & position
+            buttonsForPauseMenu.Add(resumeButton);//buttons added to list
+            StartmenuButton homeButton = new StartmenuButton();//button class
+            homeButton.Initialize(this,new Texture("./Assets/UI_Elements/Buttons/InGame/Home.png"), new Vector2f(749,856));//texture & position
+            buttonsForPauseMenu.Add(homeButton);//buttons added to list
             pauseMenuIsLoaded = true;
         }
         isInPauseMenu = true;
     }
-    public override void UIUnLaodPauseMenu()//unloads pause menu
+    public override void UIUnLoadPauseMenu()//unloads pause menu
     {
         isInPauseMenu = false;
     }

@@ -12,7 +12,7 @@ public class LevelThree : LevelBlueprint
 
     //Relics for the pausemenu
    private List<Sprite> overlayForPauseMenu = new List<Sprite>();
-    private List<Button> butonsForPauseMenu = new List<Button>();
+    private List<Button> buttonsForPauseMenu = new List<Button>();
     public bool pauseMenuIsLoaded;
 
 
@@ -116,7 +116,7 @@ public class LevelThree : LevelBlueprint
         this.wayPoints.Clear();
         // pauseMenuIsLoaded is left true, so after a restart the pause buttons are not rebuilt
         // until Initialize resets the flag.
-        this.butonsForPauseMenu.Clear();
+        this.buttonsForPauseMenu.Clear();
         this.overlayForPauseMenu.Clear();
     }
 
@@ -237,7 +237,7 @@ public class LevelThree : LevelBlueprint
                 else  
                 {       
                     //handles buttons if the pause menu is open
-                    foreach(var button in butonsForPauseMenu){
+                    foreach(var button in buttonsForPauseMenu){
                         button.Update(deltaTime,window);
                     }
                 }
@@ -302,7 +302,7 @@ public class LevelThree : LevelBlueprint
                 window.Draw(sprite);
             }
 
-            foreach (var button in this.butonsForPauseMenu)
+            foreach (var button in this.buttonsForPauseMenu)
             {
                 button.Draw(window);
             }
@@ -358,9 +358,9 @@ public class LevelThree : LevelBlueprint
         BackgroundOfBottomBar.Position = new Vector2f(0, 935);
         gameOverlayList.Add(BackgroundOfBottomBar);
 
-        LoadPauseMenuButton pauseMenu = new LoadPauseMenuButton();
-        pauseMenu.Initialize(this, new Texture(@"./Assets/UI_Elements/Buttons/InGame/Pause.png"), new Vector2f(1674, 57));
-        gameButtonList.Add(pauseMenu);
+        LoadPauseMenuButton pauseButton = new LoadPauseMenuButton();
+        pauseButton.Initialize(this, new Texture(@"./Assets/UI_Elements/Buttons/InGame/Pause.png"), new Vector2f(1674, 57));
+        gameButtonList.Add(pauseButton);
 
         NextWaveButton nextWaveButton = new NextWaveButton();
         nextWaveButton.Initialize(this, new Texture(@"./Assets/UI_Elements/Buttons/InGame/NextW.png"), new Vector2f(1703, 938));
@@ -461,24 +461,24 @@ public class LevelThree : LevelBlueprint
         // The pause sprites and buttons are built on the first pause only. Later pauses reuse
         // them.
         if(!pauseMenuIsLoaded){
-            Sprite overlayForPauseMenu1 = new Sprite(new Texture(@"./Assets/UI_Elements/Overlay_In_Game/PauseMenu.png"));
-            overlayForPauseMenu1.Position = new Vector2f(640, 139);
-            overlayForPauseMenu.Add(overlayForPauseMenu1);
+            Sprite pauseMenuOverlay = new Sprite(new Texture(@"./Assets/UI_Elements/Overlay_In_Game/PauseMenu.png"));
+            pauseMenuOverlay.Position = new Vector2f(640, 139);
+            overlayForPauseMenu.Add(pauseMenuOverlay);
 
-           UnLoadPauseMenuButton buttonForPauseMenu1 = new UnLoadPauseMenuButton();
-            buttonForPauseMenu1.Initialize(this, new Texture(@"./Assets/UI_Elements/Buttons/InGame/Resume.png"), new Vector2f(1009, 856));
-            butonsForPauseMenu.Add(buttonForPauseMenu1);
+           UnLoadPauseMenuButton resumeButton = new UnLoadPauseMenuButton();
+            resumeButton.Initialize(this, new Texture(@"./Assets/UI_Elements/Buttons/InGame/Resume.png"), new Vector2f(1009, 856));
+            buttonsForPauseMenu.Add(resumeButton);
 
-            StartmenuButton buttonForPauseMenu2 = new StartmenuButton();
-            buttonForPauseMenu2.Initialize(this, new Texture(@"./Assets/UI_Elements/Buttons/InGame/Home.png"), new Vector2f(749, 856));
-            butonsForPauseMenu.Add(buttonForPauseMenu2);
+            StartmenuButton homeButton = new StartmenuButton();
+            homeButton.Initialize(this, new Texture(@"./Assets/UI_Elements/Buttons/InGame/Home.png"), new Vector2f(749, 856));
+            buttonsForPauseMenu.Add(homeButton);
 
             pauseMenuIsLoaded = true;
         }      
         isInPauseMenu = true;
     }
 
-    public override void UIUnLaodPauseMenu()
+    public override void UIUnLoadPauseMenu()
     {
         isInPauseMenu = false;
     }
@@ -615,9 +615,9 @@ public class LevelThree : LevelBlueprint
             case 7:
                 // The boss is added before the 24 others. Since spawning takes from the end, it is
                 // released last.
-                EndebossTwo enderboss = new EndebossTwo();
-                enderboss.InitializeEnemy(new Vector2f(1448, 0), this, window);
-                enemiesThisWave.Add(enderboss);
+                EndebossTwo endeboss = new EndebossTwo();
+                endeboss.InitializeEnemy(new Vector2f(1448, 0), this, window);
+                enemiesThisWave.Add(endeboss);
                 this.readyForNextWave = false;
                 
                 for (int i = 0; i < 4; i++)

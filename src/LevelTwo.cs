@@ -13,7 +13,7 @@ using System.Linq;
 		private Game game;
         RenderWindow window;
         public allStatesOfTheScene currentStateOfTheScene;
-        private List<Button> butonsForPauseMenu = new List<Button>();
+        private List<Button> buttonsForPauseMenu = new List<Button>();
         List<Sprite> overlayForPauseMenu = new List<Sprite>();
         public bool pauseMenuIsLoaded;
 
@@ -102,7 +102,7 @@ using System.Linq;
             towers.Clear();
             projectile.Clear();
             wayPoints.Clear();
-            butonsForPauseMenu.Clear();
+            buttonsForPauseMenu.Clear();
             overlayForPauseMenu.Clear();
         }
 		
@@ -119,22 +119,20 @@ using System.Linq;
                     {
                         Texture textureTwo = new Texture("./Assets/UI_Elements/Overlay_In_Game/Level_Two_Text/2.png");
 
-                        Sprite backgrounTextForStoryScene = new Sprite(textureTwo);
-                        backgrounTextForStoryScene.Position = new Vector2f(569, 250);
+                        Sprite textBox = new Sprite(textureTwo);
+                        textBox.Position = new Vector2f(569, 250);
 
-                        int indexOfStoryTextBackground = gameOverlays.Count() - 1;
-                        gameOverlays[indexOfStoryTextBackground] = backgrounTextForStoryScene;
+                        gameOverlays[gameOverlays.Count() - 1] = textBox;
                     }
                     else if (indexOfStorryText == 2)
                     {
 
                         Texture textureThree = new Texture("./Assets/UI_Elements/Overlay_In_Game/Level_Two_Text/3.png");
 
-                        Sprite backgrounTextForStoryScene = new Sprite(textureThree);
-                        backgrounTextForStoryScene.Position = new Vector2f(569, 250);
+                        Sprite textBox = new Sprite(textureThree);
+                        textBox.Position = new Vector2f(569, 250);
 
-                        int indexOfStoryTextBackground = gameOverlays.Count() - 1;
-                        gameOverlays[indexOfStoryTextBackground] = backgrounTextForStoryScene;
+                        gameOverlays[gameOverlays.Count() - 1] = textBox;
 
                     }
                     else if (indexOfStorryText == 3)
@@ -142,12 +140,11 @@ using System.Linq;
 
                         Texture textureFour = new Texture("./Assets/UI_Elements/Overlay_In_Game/Level_Two_Text/4.png");
 
-                        Sprite backgrounTextForStoryScene = new Sprite(textureFour);
+                        Sprite textBox = new Sprite(textureFour);
                         // Page 4 sits further right than pages 1 to 3 (x 685 instead of 569).
-                        backgrounTextForStoryScene.Position = new Vector2f(685, 250);
+                        textBox.Position = new Vector2f(685, 250);
 
-                        int indexOfStoryTextBackground = gameOverlays.Count() - 1;
-                        gameOverlays[indexOfStoryTextBackground] = backgrounTextForStoryScene;
+                        gameOverlays[gameOverlays.Count() - 1] = textBox;
 
                     }
                     else if (indexOfStorryText > 3)
@@ -232,7 +229,7 @@ using System.Linq;
                     }
                     else
                     {
-                        foreach (var button in butonsForPauseMenu)
+                        foreach (var button in buttonsForPauseMenu)
                         {
                             button.Update(deltaTime, window);
                         }
@@ -300,7 +297,7 @@ using System.Linq;
                     window.Draw(item);
                 }
 
-                foreach (var button in butonsForPauseMenu)
+                foreach (var button in buttonsForPauseMenu)
                 {
                     button.Draw(window);
                 }
@@ -327,20 +324,20 @@ using System.Linq;
             gameOverlays.Add(bottomBarElement);
 
             Texture textureBackgroundForText = new Texture("./Assets/UI_Elements/Overlay_In_Game/Backround_for_Text.png");
-            Sprite backgrounTextForStoryScene = new Sprite(textureBackgroundForText);
-            backgrounTextForStoryScene.Position = new Vector2f(505f, 172f);
-            gameOverlays.Add(backgrounTextForStoryScene);
+            Sprite backgroundTextForStoryScene = new Sprite(textureBackgroundForText);
+            backgroundTextForStoryScene.Position = new Vector2f(505f, 172f);
+            gameOverlays.Add(backgroundTextForStoryScene);
 
             Texture textureOne = new Texture("./Assets/UI_Elements/Overlay_In_Game/Level_Two_Text/1.png");
 
-            Sprite firstTextForStorySate = new Sprite(textureOne);
-            firstTextForStorySate.Position = new Vector2f(569f, 250f);
-            gameOverlays.Add(firstTextForStorySate);
+            Sprite firstTextForStoryState = new Sprite(textureOne);
+            firstTextForStoryState.Position = new Vector2f(569f, 250f);
+            gameOverlays.Add(firstTextForStoryState);
 
-            Texture loadNextTextButton = new Texture("./Assets/UI_Elements/Buttons/InGame/NextLevel.png");
-            NextTextButton nextTestButton = new NextTextButton();
-            nextTestButton.Initialize(this, loadNextTextButton, new Vector2f(878f, 825f));
-            gameButtons.Add(nextTestButton);
+            Texture textureNextTextButton = new Texture("./Assets/UI_Elements/Buttons/InGame/NextLevel.png");
+            NextTextButton nextTextButton = new NextTextButton();
+            nextTextButton.Initialize(this, textureNextTextButton, new Vector2f(878f, 825f));
+            gameButtons.Add(nextTextButton);
 
 
         }
@@ -363,9 +360,9 @@ using System.Linq;
             uebergangsBereich.Position = new Vector2f(0f, 935f);
             gameOverlays.Add(uebergangsBereich);
 
-            Texture textuerPauseButton = new Texture("./Assets/UI_Elements/Buttons/InGame/Pause.png");
+            Texture texturPauseButton = new Texture("./Assets/UI_Elements/Buttons/InGame/Pause.png");
             LoadPauseMenuButton pauseButton = new LoadPauseMenuButton();
-            pauseButton.Initialize(this, textuerPauseButton, new Vector2f(1674f, 57f));
+            pauseButton.Initialize(this, texturPauseButton, new Vector2f(1674f, 57f));
             gameButtons.Add(pauseButton);
 
             Texture texturNextWaveButton = new Texture("./Assets/UI_Elements/Buttons/InGame/NextW.png");
@@ -402,7 +399,7 @@ using System.Linq;
             List<Sprite> gameOverlays = new List<Sprite>();
             List<Button> gameButtons = new List<Button>();
 
-            Sprite firstTextForStorySate;
+            Sprite resultOverlay;
 
             // hp 100 or more gives three stars, 1 to 99 gives two, and 0 or less shows Failed. For
             // example, losing 1 hp from the start value of 100 already drops the result to two
@@ -412,44 +409,44 @@ using System.Linq;
                 case int n when (n > 0 && n <= 50):
                     {
 
-                        firstTextForStorySate = new Sprite(new Texture("./Assets/UI_Elements/Overlay_End_Of_Level/TwoStar.png"));
-                        firstTextForStorySate.Position = new Vector2f(640, 139);
-                        gameOverlays.Add(firstTextForStorySate);
+                        resultOverlay = new Sprite(new Texture("./Assets/UI_Elements/Overlay_End_Of_Level/TwoStar.png"));
+                        resultOverlay.Position = new Vector2f(640, 139);
+                        gameOverlays.Add(resultOverlay);
                     }
                     break;
                 case int n when (n > 50 && n < 100):
                     {
-                        firstTextForStorySate = new Sprite(new Texture("./Assets/UI_Elements/Overlay_End_Of_Level/TwoStar.png"));
-                        firstTextForStorySate.Position = new Vector2f(640, 139);
-                        gameOverlays.Add(firstTextForStorySate);
+                        resultOverlay = new Sprite(new Texture("./Assets/UI_Elements/Overlay_End_Of_Level/TwoStar.png"));
+                        resultOverlay.Position = new Vector2f(640, 139);
+                        gameOverlays.Add(resultOverlay);
                     }
                     break;
                 case int n when n == 0:
                     {
-                        firstTextForStorySate = new Sprite(new Texture("./Assets/UI_Elements/Overlay_End_Of_Level/Failed.png"));
-                        firstTextForStorySate.Position = new Vector2f(640, 139);
-                        gameOverlays.Add(firstTextForStorySate);
+                        resultOverlay = new Sprite(new Texture("./Assets/UI_Elements/Overlay_End_Of_Level/Failed.png"));
+                        resultOverlay.Position = new Vector2f(640, 139);
+                        gameOverlays.Add(resultOverlay);
                     }
                     break;
                 case int n when (n >= 100):
                     {
-                        firstTextForStorySate = new Sprite(new Texture("./Assets/UI_Elements/Overlay_End_Of_Level/ThreeStar.png"));
-                        firstTextForStorySate.Position = new Vector2f(640, 139);
-                        gameOverlays.Add(firstTextForStorySate);
+                        resultOverlay = new Sprite(new Texture("./Assets/UI_Elements/Overlay_End_Of_Level/ThreeStar.png"));
+                        resultOverlay.Position = new Vector2f(640, 139);
+                        gameOverlays.Add(resultOverlay);
                     }
                     break;
                 case int n when (n < 0):
                     {
-                        firstTextForStorySate = new Sprite(new Texture("./Assets/UI_Elements/Overlay_End_Of_Level/Failed.png"));
-                        firstTextForStorySate.Position = new Vector2f(640, 139);
-                        gameOverlays.Add(firstTextForStorySate);
+                        resultOverlay = new Sprite(new Texture("./Assets/UI_Elements/Overlay_End_Of_Level/Failed.png"));
+                        resultOverlay.Position = new Vector2f(640, 139);
+                        gameOverlays.Add(resultOverlay);
                     }
                     break;
                 default:
                     {
-                        firstTextForStorySate = new Sprite(new Texture("./Assets/UI_Elements/Overlay_End_Of_Level/Failed.png"));
-                        firstTextForStorySate.Position = new Vector2f(640, 139);
-                        gameOverlays.Add(firstTextForStorySate);
+                        resultOverlay = new Sprite(new Texture("./Assets/UI_Elements/Overlay_End_Of_Level/Failed.png"));
+                        resultOverlay.Position = new Vector2f(640, 139);
+                        gameOverlays.Add(resultOverlay);
                     }
                     break;
             }
@@ -516,20 +513,20 @@ using System.Linq;
         {
             if (pauseMenuIsLoaded == false)
             {
-                Texture textureBackgroundForText = new Texture("./Assets/UI_Elements/Overlay_In_Game/PauseMenu.png");
-                Sprite backgrounTextForStoryScene = new Sprite(textureBackgroundForText);
-                backgrounTextForStoryScene.Position = new Vector2f(640f, 139f);
-                overlayForPauseMenu.Add(backgrounTextForStoryScene);
+                Texture texturePauseMenu = new Texture("./Assets/UI_Elements/Overlay_In_Game/PauseMenu.png");
+                Sprite pauseMenuOverlay = new Sprite(texturePauseMenu);
+                pauseMenuOverlay.Position = new Vector2f(640f, 139f);
+                overlayForPauseMenu.Add(pauseMenuOverlay);
 
                 Texture textureButtonResume = new Texture("./Assets/UI_Elements/Buttons/InGame/Resume.png");
-                UnLoadPauseMenuButton unloadePauseMenuButton = new UnLoadPauseMenuButton();
-                unloadePauseMenuButton.Initialize(this, textureButtonResume, new Vector2f(1009, 856));
-                butonsForPauseMenu.Add(unloadePauseMenuButton);
+                UnLoadPauseMenuButton resumeButton = new UnLoadPauseMenuButton();
+                resumeButton.Initialize(this, textureButtonResume, new Vector2f(1009, 856));
+                buttonsForPauseMenu.Add(resumeButton);
 
                 Texture textureButtonHome = new Texture("./Assets/UI_Elements/Buttons/InGame/Home.png");
-                StartmenuButton startmenuButton = new StartmenuButton();
-                startmenuButton.Initialize(this, textureButtonHome, new Vector2f(749, 856));
-                butonsForPauseMenu.Add(startmenuButton);
+                StartmenuButton homeButton = new StartmenuButton();
+                homeButton.Initialize(this, textureButtonHome, new Vector2f(749, 856));
+                buttonsForPauseMenu.Add(homeButton);
 
                 pauseMenuIsLoaded = true;
             }
@@ -539,7 +536,7 @@ using System.Linq;
         /// <summary>
         /// Only hides the menu. The built overlay and buttons are kept for the next pause.
         /// </summary>
-        public override void UIUnLaodPauseMenu()
+        public override void UIUnLoadPauseMenu()
         {
             isInPauseMenu = false;
         }

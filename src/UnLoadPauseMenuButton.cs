@@ -42,7 +42,7 @@ public class UnLoadPauseMenuButton : Button
             // re-arms.
             if (PhysicsManager.Instance.CheckCollisionsAABBwithPoint(spriteBoundariesInt, mousePos) == true && isClickable == true)
             {
-                scene.UIUnLaodPauseMenu();
+                scene.UIUnLoadPauseMenu();
                 isClickable = false;
             }
         }

@@ -55,7 +55,7 @@ public class LevelTests : GameTest
         Assert.Equal(before, enemy.GetPosition());
         Assert.Equal(time, level.gameTime);
 
-        level.UIUnLaodPauseMenu();
+        level.UIUnLoadPauseMenu();
         level.Update(1);
         Assert.NotEqual(before, enemy.GetPosition());
         Assert.True(level.gameTime > time);
